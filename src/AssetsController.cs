@@ -3,7 +3,6 @@ using System.IO;
 using System.Threading;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityEngine.Networking;
 using System;
 using System.Collections.Generic;
 

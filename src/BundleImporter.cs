@@ -21,9 +21,9 @@ public class BundleImporter : MonoBehaviour
         {
             AssetsController.Instance.bundleForLocalScenes.Unload(true);
         }
-        if (GeneralSettings.currentLevel < 10)
+        if (GeneralSettings.currentWorld == 0)
         {
-            AssetsController.Instance.bundleForLocalScenes = AssetBundle.LoadFromFile("jar:file://" + Application.dataPath + "!/assets/" + "" + "Level " + ((GeneralSettings.currentLevel/2)+1) + ".unity3d");
+            AssetsController.Instance.bundleForLocalScenes = AssetBundle.LoadFromFile("jar:file://" + Application.dataPath + "!/assets/" + "" + "Level " + (((GeneralSettings.currentLevel + 1) / 2) + 1) + ".unity3d");
             bundleSprites = AssetsController.Instance.bundleForLocalScenes.LoadAllAssets<Sprite>();
         }
         else

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Lanredor.MenuScene;
-using Lanredor.IAP;
 
 public class ConsentPolicyForm : MonoBehaviour
 {

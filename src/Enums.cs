@@ -1,0 +1,13 @@
+public class Enums
+{
+    // (int)level indexes the per-level arrays of GeneralSettings.
+    public enum WorldLevels
+    {
+        LEVEL_1, LEVEL_2, LEVEL_2_TA, LEVEL_3, LEVEL_3_TA, LEVEL_4, LEVEL_4_TA, LEVEL_5, LEVEL_5_TA, LEVEL_10_TA, NULL
+    }
+
+    public enum TypeOfFilesForDownload
+    {
+        CROSSPROMO_AB, ADS_JSON, SCENE, CROSSPROMO_JSON
+    }
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class HiddenObject : MonoBehaviour
+{
+    public string hiddenObjectName;
+    public string translatedWord;
+}
