@@ -28,7 +28,7 @@ public class Program
         LevelScene.Tap(scene.background);
         Console.WriteLine("Missed on the background: wrong answers " + controller.wrongAnswers);
 
-        while (Variables.startGame)
+        for (int frame = 0; Variables.startGame && frame < 1000; frame++)
         {
             string word = scene.ListedWords().FirstOrDefault();
             if (word == null)

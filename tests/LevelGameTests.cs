@@ -64,6 +64,22 @@ public class LevelGameTests
         .Select(hiddenObject => hiddenObject.GetComponent<HiddenObject>().translatedWord).ToArray();
 
     [Fact]
+    public void TheStartPlaysLevelTwoToItsWin()
+    {
+        Fresh.Scene("Level");
+        TextWriter console = Console.Out;
+        StringWriter output = new StringWriter();
+        Console.SetOut(output);
+        Program.Main();
+        Console.SetOut(console);
+
+        Assert.Contains("Missed on the background: wrong answers 1", output.ToString());
+        Assert.Contains("X3", output.ToString());
+        Assert.Contains("Saved: levelTwoGameNumber 2, pointsInLevelTwo 70000, coins 10", output.ToString());
+        Assert.Contains("High score menu shows 70000 points; level closed", output.ToString());
+    }
+
+    [Fact]
     public void AGameStartsWithThreeWordsListedAndOnlyTheirObjectsSearchable()
     {
         Fresh.Scene("Level");
