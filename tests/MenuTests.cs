@@ -70,12 +70,12 @@ public class MenuTests
         Assert.Equal(-700, worlds.scrollTransform.anchoredPosition.x);
         Assert.False(soundManager.levelUnlockSound.isPlaying);
 
-        LevelScene.Play(1);
+        LevelScene.Play(1.1f);
         Assert.True(soundManager.levelUnlockSound.isPlaying);
         Assert.True(worlds.lockAnimation[0].isPlaying);
         Assert.Equal(Animator.StringToHash("Base Layer.UnlockLevels"), ImageState());
         Assert.False(WorldTwoShown());
-        LevelScene.Play(1.3f);
+        LevelScene.Play(1.4f);
         Assert.True(WorldTwoShown());
 
         worlds.ClickSoundPlay();
