@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -106,6 +107,26 @@ public class LevelScene
     {
         return hiddenObjects.FirstOrDefault(hiddenObject => hiddenObject.name == word)
             ?? hiddenObjects.First(hiddenObject => hiddenObject.GetComponent<HiddenObject>().translatedWord == word);
+    }
+
+    /// Taps the object of the first listed word; gives the word.
+    public string FindListed()
+    {
+        string word = ListedWords()[0];
+        Tap(ObjectFor(word));
+        return word;
+    }
+
+    /// Finds each listed object in turn until the game is won, telling each word found.
+    public void PlayToWin(Action<string> found)
+    {
+        for (int frame = 0; Variables.startGame && frame < 1000; frame++)
+        {
+            if (ListedWords().Length == 0)
+                EngineLoop.Frame(0.1f);
+            else
+                found(FindListed());
+        }
     }
 
     /// A finger lifts at the object's place for one frame.

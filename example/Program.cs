@@ -28,18 +28,8 @@ public class Program
         LevelScene.Tap(scene.background);
         Console.WriteLine("Missed on the background: wrong answers " + controller.wrongAnswers);
 
-        for (int frame = 0; Variables.startGame && frame < 1000; frame++)
-        {
-            string word = scene.ListedWords().FirstOrDefault();
-            if (word == null)
-            {
-                EngineLoop.Frame(0.1f);
-                continue;
-            }
-            LevelScene.Tap(scene.ObjectFor(word));
-            Console.WriteLine("Found " + word + ": " + controller.pointsSum + " points, "
-                + controller.bingos.bingoMultiplierText.text);
-        }
+        scene.PlayToWin(word => Console.WriteLine("Found " + word + ": " + controller.pointsSum + " points, "
+            + controller.bingos.bingoMultiplierText.text));
         Console.WriteLine("Won: " + controller.numberOfHiddenObjects + " objects found");
 
         LevelScene.Play(2);

@@ -38,24 +38,11 @@ public class LevelGameTests
         return scene;
     }
 
-    static string FindListed(LevelScene scene)
-    {
-        string word = scene.ListedWords()[0];
-        LevelScene.Tap(scene.ObjectFor(word));
-        return word;
-    }
-
-    /// Taps each listed object until the game is won; gives the names of the objects found.
+    /// Plays the game to its win; gives the names of the objects found.
     static List<string> PlayToWin(LevelScene scene)
     {
         List<string> found = new List<string>();
-        for (int frame = 0; Variables.startGame && frame < 1000; frame++)
-        {
-            if (scene.ListedWords().Length == 0)
-                EngineLoop.Frame(0.1f);
-            else
-                found.Add(scene.ObjectFor(FindListed(scene)).name);
-        }
+        scene.PlayToWin(word => found.Add(scene.ObjectFor(word).name));
         return found;
     }
 
@@ -168,12 +155,12 @@ public class LevelGameTests
             sound.transform.parent = hiddenObject.transform;
             sound.AddComponent<AudioSource>();
         }
-        GameObject first = scene.ObjectFor(FindListed(scene));
+        GameObject first = scene.ObjectFor(scene.FindListed());
         Assert.True(first.GetComponentInChildren<AudioSource>().isPlaying);
         Assert.False(scene.soundManager.correctSound.isPlaying);
 
         scene.soundManager.soundOnOff = 0;
-        GameObject second = scene.ObjectFor(FindListed(scene));
+        GameObject second = scene.ObjectFor(scene.FindListed());
         Assert.False(second.GetComponentInChildren<AudioSource>().isPlaying);
         Assert.Equal(2, scene.controller.numberOfHiddenObjects);
     }
@@ -206,8 +193,8 @@ public class LevelGameTests
     {
         Fresh.Scene("Level");
         LevelScene scene = StartLevelTwo();
-        FindListed(scene);
-        FindListed(scene);
+        scene.FindListed();
+        scene.FindListed();
         Assert.True(scene.controller.combos.combo2x);
 
         LevelScene.Tap(scene.background);
@@ -227,7 +214,7 @@ public class LevelGameTests
         int points = 0;
         foreach (string multiplier in multipliers)
         {
-            FindListed(scene);
+            scene.FindListed();
             points += 10000 * int.Parse(multiplier.Substring(1));
             Assert.Equal(multiplier, scene.controller.bingos.bingoMultiplierText.text);
             Assert.Equal(points, scene.controller.pointsSum);
@@ -237,7 +224,7 @@ public class LevelGameTests
         Assert.True(scene.controller.combos.combo6x);
         LevelScene.Play(0.6f);
         Assert.False(scene.controller.combos.isCombo);
-        FindListed(scene);
+        scene.FindListed();
         Assert.Equal("X1", scene.controller.bingos.bingoMultiplierText.text);
     }
 
@@ -296,7 +283,7 @@ public class LevelGameTests
         LevelScene scene = StartLevelTwo(2);
         Assert.Equal(42 - 3, scene.controller.hiddenObjectsDictionary.Count);
         Assert.Equal(60, scene.controller.TimeInt);
-        FindListed(scene);
+        scene.FindListed();
 
         LevelScene.Play(30);
         Assert.True(Variables.startGame);
@@ -348,7 +335,7 @@ public class LevelGameTests
         LevelScene scene = LevelScene.Build<Level10GameX, GameControllerLevel10>(levelTenObjects);
         LevelScene.Play(1.5f);
         for (int tap = 0; tap < 42 && scene.ListedWords().Length > 0; tap++)
-            FindListed(scene);
+            scene.FindListed();
 
         Assert.Equal(42, scene.controller.numberOfHiddenObjects);
         Assert.Equal(0, scene.controller.wrongAnswers);
