@@ -314,6 +314,7 @@ public class AssetsController : MonoBehaviour
 
         if (www.error != null)
         {
+            www.Dispose();
             if (SceneManager.GetActiveScene().name.Equals(Variables.loadingSceneString))
             {
                 loadingController = GameObject.FindGameObjectWithTag(loadingControllerString).GetComponent<LoadingController>();
@@ -399,13 +400,13 @@ public class AssetsController : MonoBehaviour
                 yield return null;
             }
 
-            StartCoroutine(this.CheckAsset(true, Enums.TypeOfFilesForDownload.CROSSPROMO_AB, 0));
+            StartCoroutine(DownloadAssetCrossPromo(true));
             yield break;
         }
 
         if (typeOfAsset == Enums.TypeOfFilesForDownload.SCENE)
         {
-            if (sceneBundleLoadRequest != null)
+            if (sceneBundleLoadRequest != null && sceneBundleLoadRequest.assetBundle != null)
             {
                 sceneBundleLoadRequest.assetBundle.Unload(true);
             }
@@ -510,7 +511,10 @@ public class AssetsController : MonoBehaviour
     {
         if (sceneBundleLoadRequest != null)
         {
-            sceneBundleLoadRequest.assetBundle.Unload(true);
+            if (sceneBundleLoadRequest.assetBundle != null)
+            {
+                sceneBundleLoadRequest.assetBundle.Unload(true);
+            }
             sceneBundleLoadRequest = null;
             Resources.UnloadUnusedAssets();
             GC.Collect();

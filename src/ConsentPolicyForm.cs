@@ -17,7 +17,7 @@ public class ConsentPolicyForm : MonoBehaviour
 
     public void OpenConsentPolicyForm()
     {
-        GeneralSettings.consentStatus = 2;
+        GeneralSettings.consentStatus = PlayerPrefs.GetInt(GeneralSettings.consentStatusString, 2);
         PlayerPrefs.SetInt(GeneralSettings.consentStatusString,GeneralSettings.consentStatus);
         policyHolder.SetActive(true);
     }

@@ -703,7 +703,7 @@ public class LevelXGameXBaseClass : MonoBehaviour
 		
 		else
 		{
-			AndroidNativeFunctions.ShowToast("musicOnOff == 0");
+			Debug.Log("musicOnOff == 0");
 		}
 
 		yield return new WaitForSeconds(1.1f); 

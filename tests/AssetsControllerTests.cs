@@ -188,6 +188,17 @@ public class AssetsControllerTests : IDisposable
         Assert.Equal(1, server.Requests("/cp.unity3d"));
     }
 
+    [Fact]
+    public void WithNoVersionsFileTheCrossPromotionBundleStillDownloadsAndLoads()
+    {
+        server.files["/cp.unity3d"] = "Banner";
+        GeneralSettings.versionsFileDownloaded = false;
+        Check(Enums.TypeOfFilesForDownload.CROSSPROMO_AB, 0);
+
+        Assert.Equal("Banner", assets.getAssetBundle().LoadAllAssets<Sprite>().Single().name);
+        Assert.Equal(1, server.Requests("/cp.unity3d"));
+    }
+
     static LoadingController LoadingScene()
     {
         SceneManager.LoadScene("Loading");
@@ -268,6 +279,28 @@ public class AssetsControllerTests : IDisposable
         Assert.False(File.Exists(bundles + "Level 7.unity3d"));
         assets.DeleteAllScenesFromDisk();
         Assert.Empty(Directory.GetFiles(bundles));
+    }
+
+    [Fact]
+    public void ALevelBundleLoadsAndUnloadsAfterALoadThatFailed()
+    {
+        void LoadFails()
+        {
+            assets.StartCoroutine(assets.CheckAsset(true, Enums.TypeOfFilesForDownload.SCENE, 6));
+            // The cache is cleared while the load waits for its frame.
+            File.Delete(bundles + "Level 6.unity3d");
+            RunUntilChecked();
+            Assert.Null(assets.sceneBundleLoadRequest.assetBundle);
+        }
+        GeneralSettings.scenesVersionFromNet = '3';
+        Check(Enums.TypeOfFilesForDownload.SCENE);
+        LoadFails();
+
+        Check(Enums.TypeOfFilesForDownload.SCENE);
+        Assert.Equal("Level 6 Sky", SceneSprites()[0]);
+        LoadFails();
+        assets.UnloadSceneAssetBundle();
+        Assert.Null(assets.sceneBundleLoadRequest);
     }
 
     static SpriteRenderer ImportLevelArt(int spriteId)

@@ -253,7 +253,7 @@ public class LevelGameTests
     }
 
     [Fact]
-    public void AWorldTwoWinSavesIntoItsOwnArraysAndMusicOffShowsAToast()
+    public void AWorldTwoWinSavesIntoItsOwnArraysAndMusicOffShowsNoToast()
     {
         Fresh.Scene("Level");
         GeneralSettings.currentWorld = 1;
@@ -266,7 +266,7 @@ public class LevelGameTests
         PlayToWin(scene);
         Console.SetOut(console);
 
-        Assert.Contains("Toast: musicOnOff == 0", output.ToString());
+        Assert.DoesNotContain("Toast:", output.ToString());
         Assert.True(scene.controller.gameObject.audio.isPlaying);
         Assert.Equal(2, GeneralSettings.world2GameNumberInLevel[0]);
         Assert.Equal(1, GeneralSettings.gameNumberInLevel[0]);

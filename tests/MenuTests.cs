@@ -142,6 +142,9 @@ public class MenuTests
         consent.personalizedAds();
         Assert.True(consent.greenButtonYes.activeSelf);
         Assert.Equal(2, PlayerPrefs.GetInt("consentStatus", 0));
+        consent.nonPersonalizedAds();
+        consent.OpenConsentPolicyForm();
+        Assert.Equal(1, PlayerPrefs.GetInt("consentStatus", 0));
 
         TextWriter console = Console.Out;
         StringWriter output = new StringWriter();
@@ -152,7 +155,7 @@ public class MenuTests
         Assert.False(consent.policyHolder.activeSelf);
         string[] calls = output.ToString().Split('\n');
         Assert.Contains(calls, call => call.EndsWith(".runOnUiThread(UnityEngine.AndroidJavaRunnable)"));
-        Assert.Contains(calls, call => call.EndsWith(".saveConsentStatus(2)"));
+        Assert.Contains(calls, call => call.EndsWith(".saveConsentStatus(1)"));
         Assert.Contains(calls, call => call.EndsWith(".isEeaLocation(5)"));
 
         consent.SetEeaFalse("false");
