@@ -23,7 +23,7 @@ public class BundleImporter : MonoBehaviour
         }
         if (GeneralSettings.currentWorld == 0)
         {
-            AssetsController.Instance.bundleForLocalScenes = AssetBundle.LoadFromFile("jar:file://" + Application.dataPath + "!/assets/" + "" + "Level " + (((GeneralSettings.currentLevel + 1) / 2) + 1) + ".unity3d");
+            AssetsController.Instance.bundleForLocalScenes = AssetBundle.LoadFromFile("jar:file://" + Application.dataPath + "!/assets/" + "Level " + (((GeneralSettings.currentLevel + 1) / 2) + 1) + ".unity3d");
             bundleSprites = AssetsController.Instance.bundleForLocalScenes.LoadAllAssets<Sprite>();
         }
         else
