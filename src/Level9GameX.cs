@@ -1,7 +1,7 @@
 public class Level9GameX : LevelXGameXBaseClass
 {
 
-    #region AndroidFunctions
+    #region UnityFunctions
     // Use this for initialization
 
     protected override void Start()
@@ -54,5 +54,5 @@ public class Level9GameX : LevelXGameXBaseClass
         base.Start();
     }
 
-    #endregion AndroidFunctions
+    #endregion UnityFunctions
 }
